@@ -31,8 +31,11 @@ namespace Celeste {
         public HashSet<string> Flags = new();
 
         public void SetFlag(string flag, bool setTo) {
-            if (setTo) Flags.Add(flag);
-            else Flags.Remove(flag);
+            if (setTo) {
+                Flags.Add(flag);
+            } else {
+                Flags.Remove(flag);
+            }
         }
     }
 
