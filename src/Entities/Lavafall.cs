@@ -20,12 +20,10 @@ namespace Dadside.Entities {
                 SurfaceField = typeof(BigWaterfall).GetField("surfaceColor", BindingFlags.Instance | BindingFlags.NonPublic);
             }
 
-            Color color = Color.Crimson * 0.8f;
-            Color color2 = Color.Crimson * 0.3f;
             // Set before base.Update on every frame; if a field was not found, the base colour
             // stays.
-            FillField?.SetValue(this, color2);
-            SurfaceField?.SetValue(this, color);
+            FillField?.SetValue(this, Color.Crimson * 0.3f);
+            SurfaceField?.SetValue(this, Color.Crimson * 0.8f);
 
             base.Update();
         }
