@@ -1,9 +1,7 @@
 using Monocle;
 using Celeste.Mod;
-using FMOD.Studio;
 using System.Runtime.CompilerServices;
 using Celeste.Mod.Entities;
-using FMOD;
 using Celeste;
 using Microsoft.Xna.Framework;
 using System;

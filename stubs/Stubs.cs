@@ -1,4 +1,4 @@
-// Plain stand-in for what the mod calls of the game, its engine, mod loader and FMOD.
+// Plain stand-in for what the mod calls of the game, its engine and mod loader.
 using System;
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
@@ -7,11 +7,6 @@ namespace Monocle {
     public class Entity {
         public virtual void Update() {
         }
-    }
-}
-
-namespace FMOD.Studio {
-    public class Placeholder {
     }
 }
 
